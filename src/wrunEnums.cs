@@ -146,10 +146,10 @@ namespace priritix {
         /// Negative values are used alongside the positive codes, so callers must not treat every
         /// value below zero as invalid.
         /// </summary>
-        CS_CONT = (int)(-1),
-	    CS_STOP_RUN = (int)(-2),
-	    CS_WIN_INIT_FAILED = (int)(-3),
-	    CS_MULTIPLE_OS_THREADS = (int)(-4),
+        CS_CONT = -1,
+	    CS_STOP_RUN = -2,
+	    CS_WIN_INIT_FAILED = -3,
+	    CS_MULTIPLE_OS_THREADS = -4,
         CS_COBOL_SIGNAL = 65,
 	    /// <summary>
 	    /// Takes the value after CS_COBOL_SIGNAL, which is 66.
